@@ -24,39 +24,24 @@ public static class Scenes
     {
         GameObject rooms = Make("PanelRooms");
 
-        No54box1Answer box1 = Make("No54box1").AddComponent<No54box1Answer>();
-        box1.PanelRooms = rooms;
-        box1.boxButton = Dials("No54box1", 3);
-        box1.boxPicture = Digits(10);
-        No54box2Answer box2 = Make("No54box2").AddComponent<No54box2Answer>();
-        box2.PanelRooms = rooms;
-        box2.boxButton = Dials("No54box2", 12);
-        box2.boxPicture = Digits(20);
+        Lock<No54box1Answer>("No54box1", rooms, 3, 10);
+        Lock<No54box2Answer>("No54box2", rooms, 12, 20);
         Make("No54box3").AddComponent<No54box3Answer>().PanelRooms = rooms;
-        No54box4Answer box4 = Make("No54box4").AddComponent<No54box4Answer>();
-        box4.PanelRooms = rooms;
-        box4.boxButton = Dials("No54box4", 6);
-        box4.boxPicture = Digits(10);
-        No54box5Answer box5 = Make("No54box5").AddComponent<No54box5Answer>();
-        box5.PanelRooms = rooms;
-        box5.boxButton = Dials("No54box5", 5);
-        box5.boxPicture = Digits(10);
-        No54box6Answer box6 = Make("No54box6").AddComponent<No54box6Answer>();
-        box6.PanelRooms = rooms;
-        box6.boxButton = Dials("No54box6", 4);
-        box6.boxPicture = Digits(10);
+        Lock<No54box4Answer>("No54box4", rooms, 6, 10);
+        Lock<No54box5Answer>("No54box5", rooms, 5, 10);
+        Lock<No54box6Answer>("No54box6", rooms, 4, 10);
 
         IconShowDel items = Make("IconShowDel").AddComponent<IconShowDel>();
         foreach (int n in Enumerable.Range(1, 10))
         {
             GameObject item = Make("Item" + n);
             item.SetActive(false);
-            typeof(IconShowDel).GetField(item.name).SetValue(items, item);
+            Set(items, item.name, item);
         }
         ItemIcon icons = Make("ItemIcon").AddComponent<ItemIcon>();
         foreach (string name in new[] { "Icon1_1", "Icon1_2", "Icon2_1", "Icon6_1", "Icon9_1" })
         {
-            typeof(ItemIcon).GetField(name).SetValue(icons, Make(name));
+            Set(icons, name, Make(name));
         }
 
         Make("AdmobHeader").AddComponent<AdmobHeader>().Android_Banner = "header";
@@ -91,11 +76,17 @@ public static class Scenes
 
     static GameObject Make(string name) => new GameObject(name);
 
-    /// <summary>The lock's dials, each with an Image.</summary>
-    static GameObject[] Dials(string lockName, int count) =>
-        Enumerable.Range(1, count).Select(n => Make($"{lockName}Dial{n}").AddComponent<Image>().gameObject).ToArray();
+    /// <summary>Fills a component's field by name, as the Inspector does.</summary>
+    static void Set(Component component, string field, object value) => component.GetType().GetField(field).SetValue(component, value);
 
-    static Sprite[] Digits(int count) => Enumerable.Range(0, count).Select(n => new Sprite { name = n.ToString() }).ToArray();
+    /// <summary>A dial lock with its dials, each with an Image, and its digit sprites.</summary>
+    static void Lock<T>(string name, GameObject rooms, int dials, int digits) where T : MonoBehaviour, new()
+    {
+        T box = Make(name).AddComponent<T>();
+        Set(box, "PanelRooms", rooms);
+        Set(box, "boxButton", Enumerable.Range(1, dials).Select(n => Make($"{name}Dial{n}").AddComponent<Image>().gameObject).ToArray());
+        Set(box, "boxPicture", Enumerable.Range(0, digits).Select(n => new Sprite { name = n.ToString() }).ToArray());
+    }
 
     /// <summary>A dialog panel, placed off screen at x.</summary>
     static RectTransform Panel(string name, float x)

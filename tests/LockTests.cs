@@ -59,9 +59,11 @@ public class LockTests : Play
     [Fact]
     public void ItemShowsWhileItsFlagIsSetAndItsSecondFlagIsNot()
     {
-        string[] items = Enumerable.Range(1, 10).Select(n => $"Item{n}").ToArray();
-        Assert.Equal(items.Select(item => item + " shown"), Run(Enumerable.Range(1, 10).Select(n => $"flag {n}").ToArray()));
-        Assert.Equal(items.Select(item => item + " hidden"), Run(Enumerable.Range(21, 10).Select(n => $"flag {n}").ToArray()));
+        foreach (int n in Enumerable.Range(1, 10))
+        {
+            Assert.Equal(new[] { $"Item{n} shown" }, Run($"flag {n}"));
+            Assert.Equal(new[] { $"Item{n} hidden" }, Run($"flag {n + 20}"));
+        }
     }
 
     [Fact]
