@@ -88,6 +88,8 @@ public class AdmobBG : MonoBehaviour
     /// <param name="args"></param>
     public void HandleInterstitialClosed(object sender, EventArgs args)
     {
+        is_close_interstitial = true;
+
         //CMが閉じられた直後にCMをロードする
         RequestInterstitial();
         Load1.SetActive (false);

@@ -70,8 +70,8 @@ public class AdTests : Play
     [Fact]
     public void ResumeShowsTheInterstitialAndItsCloseLoadsTheNext()
     {
-        Assert.Equal(new[] { "Load1 shown", "interstitial resume shown", "interstitial resume closed", "interstitial resume loaded", "Load1 hidden" },
-            Run("pause", "resume"));
+        Assert.Equal(new[] { "Load1 shown", "interstitial resume shown", "interstitial resume closed", "interstitial resume destroyed", "interstitial resume loaded",
+            "Load1 hidden" }, Run("pause", "resume"));
         Assert.False(Flags[150]);
     }
 
