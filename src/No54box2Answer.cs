@@ -63,9 +63,8 @@ public class No54box2Answer : MonoBehaviour {
         buttonNumber[7] = NUMBER0C;
         buttonNumber[8] = NUMBER0C;
         buttonNumber[9] = NUMBER0C;
-        // NUMBER0C and NUMBER1C serve here as array indexes 10 and 11, not as digit values.
-        buttonNumber[NUMBER0C] = NUMBER0C;
-        buttonNumber[NUMBER1C] = NUMBER0C;
+        buttonNumber[10] = NUMBER0C;
+        buttonNumber[11] = NUMBER0C;
 
     }
 	// Update is called once per frame
@@ -176,8 +175,7 @@ public class No54box2Answer : MonoBehaviour {
         //incorrectsound
         SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
 
-        // Index 10 (NUMBER0C) is the eleventh dial. Its value still starts at 10 from Start.
-        ChangeButtonNumberC(NUMBER0C);
+        ChangeButtonNumberC(10);
 
     }
     public void PushBotton12()
@@ -186,7 +184,7 @@ public class No54box2Answer : MonoBehaviour {
         //incorrectsound
         SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
 
-        ChangeButtonNumberC(NUMBER1C);
+        ChangeButtonNumberC(11);
 
     }
 
@@ -238,8 +236,8 @@ public class No54box2Answer : MonoBehaviour {
         // キーボタン毎に条件の数値を決めて、かつフラグが立っていなければ正解。
         if (buttonNumber[0] == NUMBER7L && buttonNumber[1] == NUMBER0L && buttonNumber[2] == NUMBER6L && buttonNumber[3] == NUMBER5L
             && buttonNumber[4] == NUMBER8C && buttonNumber[5] == NUMBER8C && buttonNumber[6] == NUMBER6C && buttonNumber[7] == NUMBER4C
-            && buttonNumber[8] == NUMBER3C && buttonNumber[9] == NUMBER5C && buttonNumber[NUMBER0C] == NUMBER8C
-			&& buttonNumber[NUMBER1C] == NUMBER7C && !SingletonMonoBehaviour<FlagManager>.Instance.flags[110])
+            && buttonNumber[8] == NUMBER3C && buttonNumber[9] == NUMBER5C && buttonNumber[10] == NUMBER8C
+			&& buttonNumber[11] == NUMBER7C && !SingletonMonoBehaviour<FlagManager>.Instance.flags[110])
         {
             //correctsound
             SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(6);
