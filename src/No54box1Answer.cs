@@ -36,9 +36,9 @@ public class No54box1Answer : MonoBehaviour {
     {
 
         //BOXボタンを０００（Number0）に設定
-        buttonNumber[0] = 0;
-        buttonNumber[1] = 0;
-        buttonNumber[2] = 0;
+        buttonNumber[0] = NUMBER0;
+        buttonNumber[1] = NUMBER0;
+        buttonNumber[2] = NUMBER0;
 
     }
 
@@ -54,8 +54,7 @@ public class No54box1Answer : MonoBehaviour {
     public void PushBotton1()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         // The index must match the order of boxButton: PushBotton1 drives element 0.
         ChangeButtonNumber(0);
@@ -64,8 +63,7 @@ public class No54box1Answer : MonoBehaviour {
     public void PushBotton2()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumber(1);
 
@@ -73,8 +71,7 @@ public class No54box1Answer : MonoBehaviour {
     public void PushBotton3()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumber(2);
 
@@ -110,14 +107,14 @@ public class No54box1Answer : MonoBehaviour {
             && SingletonMonoBehaviour<FlagManager>.Instance.flags[105])
         {
             //correctsound
-            SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(4);
+            SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.OPEN);
 
             STAGE009();
 
         }else{
 
             //incorrectsound
-            SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(5);
+            SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ERROR);
 
         }
     }

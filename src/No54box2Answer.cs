@@ -51,10 +51,10 @@ public class No54box2Answer : MonoBehaviour {
     {
 
 		//BOXボタンを０００（Number0）に設定
-        buttonNumber[0] = 0;
-        buttonNumber[1] = 0;
-        buttonNumber[2] = 0;
-        buttonNumber[3] = 0;
+        buttonNumber[0] = NUMBER0L;
+        buttonNumber[1] = NUMBER0L;
+        buttonNumber[2] = NUMBER0L;
+        buttonNumber[3] = NUMBER0L;
 
         //CodeBoxを０００（NumberC0）に設定
         buttonNumber[4] = NUMBER0C;
@@ -78,8 +78,7 @@ public class No54box2Answer : MonoBehaviour {
     public void PushBotton1()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         // Dial indexes follow button order: PushBotton1 to PushBotton4 drive 0 to 3, and
         // PushBotton5 to PushBotton12 drive 4 to 11.
@@ -89,8 +88,7 @@ public class No54box2Answer : MonoBehaviour {
     public void PushBotton2()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumberL(1);
 
@@ -98,8 +96,7 @@ public class No54box2Answer : MonoBehaviour {
     public void PushBotton3()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumberL(2);
 
@@ -107,8 +104,7 @@ public class No54box2Answer : MonoBehaviour {
     public void PushBotton4()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumberL(3);
 
@@ -119,16 +115,14 @@ public class No54box2Answer : MonoBehaviour {
     public void PushBotton5()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumberC(4);
 
     }
     public void PushBotton6()
     {
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumberC(5);
 
@@ -136,8 +130,7 @@ public class No54box2Answer : MonoBehaviour {
     public void PushBotton7()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumberC(6);
 
@@ -145,8 +138,7 @@ public class No54box2Answer : MonoBehaviour {
     public void PushBotton8()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumberC(7);
 
@@ -154,8 +146,7 @@ public class No54box2Answer : MonoBehaviour {
     public void PushBotton9()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumberC(8);
 
@@ -163,8 +154,7 @@ public class No54box2Answer : MonoBehaviour {
     public void PushBotton10()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumberC(9);
 
@@ -172,8 +162,7 @@ public class No54box2Answer : MonoBehaviour {
     public void PushBotton11()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumberC(10);
 
@@ -181,8 +170,7 @@ public class No54box2Answer : MonoBehaviour {
     public void PushBotton12()
     {
 
-        //incorrectsound
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
 
         ChangeButtonNumberC(11);
 

@@ -21,12 +21,12 @@ public class No54box3Answer : MonoBehaviour {
             STAGE055();
 
             //correctsound
-            SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(4);
+            SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.OPEN);
 
 		}else{
 
             //incorrectsound
-			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(5);
+			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ERROR);
 
 		}
 	}

@@ -36,12 +36,12 @@ public class No54box4Answer : MonoBehaviour {
     {
 
         //BOXボタンを０００（Number0）に設定
-        buttonNumber[0] = 0;
-        buttonNumber[1] = 0;
-        buttonNumber[2] = 0;
-        buttonNumber[3] = 0;
-        buttonNumber[4] = 0;
-        buttonNumber[5] = 0;
+        buttonNumber[0] = NUMBER0;
+        buttonNumber[1] = NUMBER0;
+        buttonNumber[2] = NUMBER0;
+        buttonNumber[3] = NUMBER0;
+        buttonNumber[4] = NUMBER0;
+        buttonNumber[5] = NUMBER0;
 
     }
 
@@ -56,38 +56,38 @@ public class No54box4Answer : MonoBehaviour {
     /// </summary>
     public void PushBotton1()
     {
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
         // Dial index 0 belongs to PushBotton1, and boxButton must follow the same order.
         ChangeButtonNumber(0);
 
     }
     public void PushBotton2()
     {
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
         ChangeButtonNumber(1);
 
     }
     public void PushBotton3()
     {
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
         ChangeButtonNumber(2);
 
     }
     public void PushBotton4()
     {
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
         ChangeButtonNumber(3);
 
     }
     public void PushBotton5()
     {
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
         ChangeButtonNumber(4);
 
     }
     public void PushBotton6()
     {
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE((int)AudioManager.KIND.SE.ENTER);
         ChangeButtonNumber(5);
 
     }
